@@ -1,0 +1,8 @@
+using System.Collections;
+
+/// <summary>
+/// Adds no members; both constructor arguments go straight to ComponentBase.
+/// </summary>
+internal sealed class ConfigurationTable : ComponentBase {
+    internal ConfigurationTable(ContextInfo p, Hashtable ht) : base(p, ht) {}
+}

@@ -1,0 +1,10 @@
+namespace UICommon
+{
+    /// <summary>
+    /// Holds no members.
+    /// </summary>
+    public class UICommonPlaceholder
+    {
+
+    }
+}
