@@ -1312,6 +1312,9 @@ namespace JALSATIA
 
         private void ribbonOrbMenuItemExit_Click(object sender, EventArgs e)
         {
+            // Mono's Application.Exit raises FormClosing but not FormClosed, so the window is
+            // closed first and FormNotice shows on every runtime.
+            this.Close();
             Application.Exit();
         }
 
