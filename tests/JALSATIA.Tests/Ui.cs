@@ -61,6 +61,32 @@ namespace JALSATIA.Tests
         }
 
         /// <summary>
+        /// Answers the next file dialog with a path, or cancels it when the path is null.
+        /// </summary>
+        public static void OnFileDialog(string path)
+        {
+            OnDialog(dialog =>
+            {
+                if (path != null)
+                {
+                    dialog.Controls.OfType<ComboBox>().First(c => c.DropDownStyle != ComboBoxStyle.DropDownList).Text = path;
+                    ((Button)dialog.AcceptButton).PerformClick();
+                }
+            });
+        }
+
+        /// <summary>
+        /// Imports a file as the Import button does after its dialog, and waits for it to be read.
+        /// </summary>
+        public static void Import(Form1 form, string path)
+        {
+            TreeView tree = Get<TreeView>(form, "treeView1");
+            int roots = tree.Nodes.Count == 1 && tree.Nodes[0].Tag == null && tree.Nodes[0].Text == "Model" ? 0 : tree.Nodes.Count;
+            Call(form, "Import", path);
+            Pump(() => tree.Nodes.Count > roots && tree.Nodes[0].Text != "Model");
+        }
+
+        /// <summary>
         /// Closes the next modal dialog once it shows, after letting the caller act on it.
         /// </summary>
         public static void OnDialog(Action<Form> act)
@@ -73,7 +99,10 @@ namespace JALSATIA.Tests
                 {
                     timer.Stop();
                     act(dialog);
-                    dialog.Close();
+                    if (dialog.Visible)
+                    {
+                        dialog.Close();
+                    }
                 }
             };
             timer.Start();
