@@ -10,17 +10,6 @@ namespace JALSATIA.Tests
 {
     public class SelectionTests
     {
-        private static Point At(BRViewportLayout layout, Point3D point)
-        {
-            return Point.Round(layout.WorldToScreen(point));
-        }
-
-        private static void Mouse(BRViewportLayout layout, string what, MouseButtons button, Point at, int clicks = 1)
-        {
-            Ui.Call(layout, what, new MouseEventArgs(button, clicks, at.X, at.Y, 0));
-            Application.DoEvents();
-        }
-
         [Fact]
         public void LeftClickPicksEntityAndItsNodeKeepingEarlierPicks()
         {
@@ -30,12 +19,12 @@ namespace JALSATIA.Tests
                 TreeView tree = Ui.Get<TreeView>(form, "treeView1");
                 Ui.Import(form, Models.Drawing());
                 Line first = (Line)layout.Entities[0], second = (Line)layout.Entities[1];
-                Mouse(layout, "OnMouseDown", MouseButtons.Left, At(layout, first.MidPoint));
+                Ui.Mouse(layout, "OnMouseDown", MouseButtons.Left, Ui.At(layout, first.MidPoint));
                 Assert.True(first.Selected);
                 Assert.Same(first, tree.SelectedNode.Tag);
                 Assert.Same(first, Ui.Get<PropertyGrid>(form, "propertyGrid1").SelectedObject);
-                Mouse(layout, "OnMouseDown", MouseButtons.Left, At(layout, second.MidPoint));
-                Mouse(layout, "OnMouseDown", MouseButtons.Left, new Point(2, 2));
+                Ui.Mouse(layout, "OnMouseDown", MouseButtons.Left, Ui.At(layout, second.MidPoint));
+                Ui.Mouse(layout, "OnMouseDown", MouseButtons.Left, new Point(2, 2));
                 Assert.True(first.Selected && second.Selected);
                 Assert.Same(second, tree.SelectedNode.Tag);
                 Assert.Equal(2, Ui.Get<PropertyGrid>(form, "propertyGrid1").SelectedObjects.Length);
@@ -60,7 +49,7 @@ namespace JALSATIA.Tests
                 Assert.True(((Entity)insertNode.Tag).Visible && part.Visible);
                 tree.SelectedNode = insertNode;
                 Ui.Call(tree, "OnDoubleClick", System.EventArgs.Empty);
-                Mouse(layout, "OnMouseDown", MouseButtons.Left, At(layout, new Point3D(70, 12.5, 0)));
+                Ui.Mouse(layout, "OnMouseDown", MouseButtons.Left, Ui.At(layout, new Point3D(70, 12.5, 0)));
                 Assert.True(part.Selected);
                 Assert.Same(insertNode.Nodes[0], tree.SelectedNode);
             }
@@ -74,12 +63,12 @@ namespace JALSATIA.Tests
                 var layout = Ui.Get<BRViewportLayout>(form, "viewportLayout");
                 Ui.Import(form, Models.Drawing());
                 Line first = (Line)layout.Entities[0], second = (Line)layout.Entities[1];
-                Mouse(layout, "OnMouseDown", MouseButtons.Left, At(layout, first.MidPoint));
+                Ui.Mouse(layout, "OnMouseDown", MouseButtons.Left, Ui.At(layout, first.MidPoint));
                 Ui.Click(form, "ribbonButtonTransparencySelectedOnly");
                 Assert.Equal(new[] { 60, 255 }, new[] { first.Color.A, second.Color.A }.Select(a => (int)a));
                 Ui.Click(form, "ribbonButtonTransparencyUnselectedOnly");
                 Assert.Equal(new[] { 255, 60 }, new[] { first.Color.A, second.Color.A }.Select(a => (int)a));
-                Mouse(layout, "OnMouseDown", MouseButtons.Left, At(layout, second.MidPoint));
+                Ui.Mouse(layout, "OnMouseDown", MouseButtons.Left, Ui.At(layout, second.MidPoint));
                 Assert.Equal(new[] { 255, 255, 60 }, new[] { first.Color.A, second.Color.A, layout.Entities[2].Color.A }.Select(a => (int)a));
                 Ui.Click(form, "ribbonButtonTransparencyNone");
                 Assert.All(layout.Entities, e => Assert.Equal(255, e.Color.A));
@@ -114,31 +103,31 @@ namespace JALSATIA.Tests
                 var layout = Ui.Get<BRViewportLayout>(form, "viewportLayout");
                 Ui.Import(form, Models.Drawing());
                 Line line = (Line)layout.Entities[0];
-                Point start = At(layout, line.MidPoint), end = new Point(start.X + 30, start.Y + 20);
+                Point start = Ui.At(layout, line.MidPoint), end = new Point(start.X + 30, start.Y + 20);
                 foreach (Keys finish in new[] { Keys.Escape, Keys.None })
                 {
-                    Mouse(layout, "OnMouseDown", MouseButtons.Left, start);
-                    Mouse(layout, "OnMouseDoubleClick", MouseButtons.Left, start, 2);
+                    Ui.Mouse(layout, "OnMouseDown", MouseButtons.Left, start);
+                    Ui.Mouse(layout, "OnMouseDoubleClick", MouseButtons.Left, start, 2);
                     Assert.True(layout.ObjectManipulator.Visible);
-                    Mouse(layout, "OnMouseDown", MouseButtons.Left, start);
-                    Mouse(layout, "OnMouseMove", MouseButtons.Left, end);
-                    Mouse(layout, "OnMouseUp", MouseButtons.Left, end);
+                    Ui.Mouse(layout, "OnMouseDown", MouseButtons.Left, start);
+                    Ui.Mouse(layout, "OnMouseMove", MouseButtons.Left, end);
+                    Ui.Mouse(layout, "OnMouseUp", MouseButtons.Left, end);
                     if (finish == Keys.Escape)
                     {
                         Ui.Call(layout, "OnKeyUp", new KeyEventArgs(Keys.Escape));
-                        Assert.Equal(start, At(layout, line.MidPoint));
+                        Assert.Equal(start, Ui.At(layout, line.MidPoint));
                         Assert.False(line.Selected);
                         Assert.Same(layout.prop, Ui.Get<PropertyGrid>(form, "propertyGrid1").SelectedObject);
                     }
                     else
                     {
-                        Mouse(layout, "OnMouseDoubleClick", MouseButtons.Left, end, 2);
-                        Assert.Equal(end, At(layout, line.MidPoint));
+                        Ui.Mouse(layout, "OnMouseDoubleClick", MouseButtons.Left, end, 2);
+                        Assert.Equal(end, Ui.At(layout, line.MidPoint));
                     }
                     Assert.False(layout.ObjectManipulator.Visible);
                 }
                 layout.Camera.Scale = 0.01;
-                Mouse(layout, "OnMouseDoubleClick", MouseButtons.Middle, start, 2);
+                Ui.Mouse(layout, "OnMouseDoubleClick", MouseButtons.Middle, start, 2);
                 Assert.True(layout.Camera.Scale > 1);
             }
         }
@@ -167,14 +156,14 @@ namespace JALSATIA.Tests
                 Ui.Import(form, Models.Drawing());
                 Line first = (Line)layout.Entities[0], second = (Line)layout.Entities[1];
                 tree.MultiSelection = false;
-                Mouse(layout, "OnMouseDown", MouseButtons.Left, At(layout, first.MidPoint));
-                Mouse(layout, "OnMouseDown", MouseButtons.Left, At(layout, second.MidPoint));
+                Ui.Mouse(layout, "OnMouseDown", MouseButtons.Left, Ui.At(layout, first.MidPoint));
+                Ui.Mouse(layout, "OnMouseDown", MouseButtons.Left, Ui.At(layout, second.MidPoint));
                 Assert.False(first.Selected);
                 Assert.True(second.Selected);
-                Mouse(layout, "OnMouseDown", MouseButtons.Left, new Point(2, 2));
+                Ui.Mouse(layout, "OnMouseDown", MouseButtons.Left, new Point(2, 2));
                 Assert.Null(tree.SelectedNode);
                 tree.TreeModify = true;
-                Mouse(layout, "OnMouseDown", MouseButtons.Left, At(layout, first.MidPoint));
+                Ui.Mouse(layout, "OnMouseDown", MouseButtons.Left, Ui.At(layout, first.MidPoint));
                 tree.SelectedNode = tree.Nodes[0].Nodes[2];
                 Assert.False(first.Selected || layout.Entities[2].Selected);
             }

@@ -45,6 +45,20 @@ namespace JALSATIA.Tests
             throw new MissingMethodException(name);
         }
 
+        public static System.Drawing.Point At(BRViewportLayout layout, devDept.Geometry.Point3D point)
+        {
+            return System.Drawing.Point.Round(layout.WorldToScreen(point));
+        }
+
+        /// <summary>
+        /// Raises one of the layout's mouse events (OnMouseDown, OnMouseMove, ...) at a position.
+        /// </summary>
+        public static void Mouse(BRViewportLayout layout, string what, MouseButtons button, System.Drawing.Point at, int clicks = 1)
+        {
+            Call(layout, what, new MouseEventArgs(button, clicks, at.X, at.Y, 0));
+            Application.DoEvents();
+        }
+
         public static void Click(Form1 form, string button)
         {
             Get<RibbonItem>(form, button).PerformClick();
