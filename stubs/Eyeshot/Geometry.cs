@@ -37,11 +37,6 @@ namespace devDept.Geometry
 
         public double Z { get; set; }
 
-        public double DistanceTo(Point3D other)
-        {
-            return (other - this).Length;
-        }
-
         public static Vector3D operator -(Point3D a, Point3D b)
         {
             return new Vector3D(a.X - b.X, a.Y - b.Y, a.Z - b.Z);

@@ -243,7 +243,7 @@ namespace devDept.Eyeshot
 
         /// <summary>
         /// Activates the plane, placed horizontally through the middle of the scene; the drawing
-        /// leaves out what lies below it.
+        /// leaves out what lies above it.
         /// </summary>
         public void Edit(Color color)
         {
