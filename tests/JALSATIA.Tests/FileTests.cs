@@ -103,7 +103,7 @@ namespace JALSATIA.Tests
                     Mesh box = (Mesh)layout.Entities[0];
                     string path = Path.Combine(Path.GetTempPath(), "jalsatia-saved-" + Path.GetRandomFileName() + extension);
                     Ui.OnFileDialog(path);
-                    Ui.Call(form, "ribbonOrbMenuItemSaveAs_Click", form, System.EventArgs.Empty);
+                    Ui.Click(form, "ribbonOrbMenuItemSaveAs");
                     Ui.Import(form, path);
                     Mesh read = (Mesh)layout.Entities.Last();
                     Assert.Equal(box.Triangles.Length, read.Triangles.Length);
