@@ -70,12 +70,19 @@ namespace JALSATIA
 
 
         /// <summary>
-        /// Starts the updater as a separate process without waiting. It runs before any UI is
-        /// built, so the check happens on every launch.
+        /// Starts the updater beside the executable as a separate process without waiting. It runs
+        /// before any UI is built, so the check happens on every launch; without the updater the
+        /// program starts unchecked.
         /// </summary>
         private void CheckUpdate()
         {
-            System.Diagnostics.Process.Start("wyUpdate.exe", "/quickcheck");
+            try
+            {
+                System.Diagnostics.Process.Start(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "wyUpdate.exe"), "/quickcheck");
+            }
+            catch (Win32Exception)
+            {
+            }
         }
 
         /// <summary>
@@ -86,9 +93,9 @@ namespace JALSATIA
         private void LoadPlugins()
         {
             object[] plugindata = new object[2] { this.ribbon1, this.viewportLayout };
-            // The folder is resolved against the process's current directory, not the executable's
-            // folder, so the launch directory decides which plugins load.
-            var plugins = UICommon.Plugin.PluginLoader.LoadPlugins(System.IO.Path.Combine( System.IO.Directory.GetCurrentDirectory(),"Plugins"));
+            // The folder is resolved against the executable's folder, so the launch directory does
+            // not decide which plugins load.
+            var plugins = UICommon.Plugin.PluginLoader.LoadPlugins(System.IO.Path.Combine( AppDomain.CurrentDomain.BaseDirectory,"Plugins"));
             if ( plugins != null)
             {
                 foreach ( var plugin in plugins )
@@ -801,6 +808,8 @@ namespace JALSATIA
                 readFile = new Read3DS(pathFileName);
             else if (extension == ".LUS")
                 readFile = new ReadLusas(pathFileName);
+            else if (extension == ".ASC")
+                readFile = new ReadASC(pathFileName);
             else
                 return;
 
@@ -876,7 +885,7 @@ namespace JALSATIA
             {
                 writeFile = new WriteOBJ(writeArguments, saveFileDialog.FileName);
             }
-            else if (extension == ".DWG")
+            else if (extension == ".DWG" || extension == ".DXF")
             {
                 writeFile = new WriteAutodesk(writeArguments, saveFileDialog.FileName);
             }
@@ -889,6 +898,10 @@ namespace JALSATIA
             else if (extension == ".XML")
             {
                 writeFile = new WriteXML(writeArguments, saveFileDialog.FileName);
+            }
+            else if (extension == ".ASC")
+            {
+                writeFile = new WriteASC(writeArguments, saveFileDialog.FileName);
             }
             else
             {

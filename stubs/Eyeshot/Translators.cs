@@ -316,6 +316,16 @@ namespace devDept.Eyeshot.Translators
     }
 
     /// <summary>
+    /// Plain stand-in: reads no entities.
+    /// </summary>
+    public class ReadASC : ReadFileAsync
+    {
+        public ReadASC(string fileName) : base(fileName)
+        {
+        }
+    }
+
+    /// <summary>
     /// What a writer writes: the layout's entities.
     /// </summary>
     public class WriteParams
@@ -447,6 +457,13 @@ namespace devDept.Eyeshot.Translators
     public class WriteAutodesk : WriteFileAsync
     {
         public WriteAutodesk(WriteParams data, string fileName) : base(data, fileName)
+        {
+        }
+    }
+
+    public class WriteASC : WriteFileAsync
+    {
+        public WriteASC(WriteParams data, string fileName) : base(data, fileName)
         {
         }
     }

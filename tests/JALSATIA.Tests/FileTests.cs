@@ -19,14 +19,14 @@ namespace JALSATIA.Tests
         {
             using (Form1 form = Ui.Start())
             {
-                string stl = Models.Box(), obj = Models.Square(), dxf = Models.Drawing();
-                foreach (string path in new[] { stl, obj, dxf })
+                string stl = Models.Box(), obj = Models.Square(), dxf = Models.Drawing(), asc = Models.Write("points.asc", "1 2 3\n");
+                foreach (string path in new[] { stl, obj, dxf, asc })
                 {
                     Ui.Import(form, path);
                 }
                 var layout = Ui.Get<BRViewportLayout>(form, "viewportLayout");
                 TreeView tree = Ui.Get<TreeView>(form, "treeView1");
-                Assert.Equal(new[] { stl, obj, dxf }.Select(Path.GetFileName), Names(tree.Nodes));
+                Assert.Equal(new[] { stl, obj, dxf, asc }.Select(Path.GetFileName), Names(tree.Nodes));
                 Assert.All(tree.Nodes.Cast<TreeNode>(), n => Assert.True(n.Checked));
                 Assert.Equal(12, ((Mesh)tree.Nodes[0].Nodes[0].Tag).Triangles.Length);
                 Assert.Equal(2, ((Mesh)tree.Nodes[1].Nodes[0].Tag).Triangles.Length);
@@ -108,6 +108,11 @@ namespace JALSATIA.Tests
                     Mesh read = (Mesh)layout.Entities.Last();
                     Assert.Equal(box.Triangles.Length, read.Triangles.Length);
                     Assert.Equal(box.Vertices.Select(v => v.ToString()).OrderBy(v => v), read.Vertices.Select(v => v.ToString()).OrderBy(v => v));
+                }
+                foreach (string extension in new[] { ".dxf", ".asc" })
+                {
+                    Ui.OnFileDialog(Path.Combine(Path.GetTempPath(), "jalsatia-saved-" + Path.GetRandomFileName() + extension));
+                    Assert.True((bool)Ui.Call(form, "Export"));
                 }
             }
         }

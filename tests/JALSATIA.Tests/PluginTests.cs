@@ -13,6 +13,21 @@ namespace JALSATIA.Tests
         [Fact]
         public void StartLoadsTheExamplePluginIntoThePluginTab()
         {
+            string launchedFrom = Directory.GetCurrentDirectory();
+            Directory.SetCurrentDirectory(Path.GetTempPath());
+            try
+            {
+                Assert.True(File.Exists(Path.Combine(PluginLoader.GetPluginPath("ExamplePlugin"), "ExamplePlugin.dll")));
+                StartAndZoomFitThroughThePlugin();
+            }
+            finally
+            {
+                Directory.SetCurrentDirectory(launchedFrom);
+            }
+        }
+
+        private static void StartAndZoomFitThroughThePlugin()
+        {
             using (Form1 form = Ui.Start())
             {
                 var layout = Ui.Get<BRViewportLayout>(form, "viewportLayout");
@@ -39,7 +54,7 @@ namespace JALSATIA.Tests
             File.WriteAllText(Path.Combine(root, "Broken", "notes.dll"), "not an assembly");
             Assert.Equal(new[] { "Example" }, PluginLoader.LoadPlugins(root).Select(p => p.Name));
             Assert.Null(PluginLoader.LoadPlugins(Path.Combine(root, "missing")));
-            Assert.Equal(Path.Combine(Directory.GetCurrentDirectory(), "Plugins", "X"), PluginLoader.GetPluginPath("X"));
+            Assert.Equal(Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "Plugins", "X"), PluginLoader.GetPluginPath("X"));
         }
 
         [Fact]

@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using JALSATIA.Action;
@@ -19,6 +21,19 @@ namespace JALSATIA.Tests
                 Assert.Same(Ui.Get<SplitContainer>(form, "splitContainer2").Panel1, layout.Parent);
                 Assert.True(Ui.Get<TreeView>(form, "treeView1").Visible);
                 Assert.Same(layout.prop, Ui.Get<PropertyGrid>(form, "propertyGrid1").SelectedObject);
+            }
+            string updater = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "wyUpdate.exe");
+            File.Move(updater, updater + ".away");
+            try
+            {
+                using (Form1 form = Ui.Start())
+                {
+                    Assert.True(form.Visible);
+                }
+            }
+            finally
+            {
+                File.Move(updater + ".away", updater);
             }
         }
 

@@ -11,7 +11,7 @@ namespace UICommon.Plugin
 
         public static string GetPluginPath(string pluginName)
         {
-            return Path.Combine(Directory.GetCurrentDirectory(), "Plugins", pluginName);
+            return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Plugins", pluginName);
         }
 
         /// <summary>
