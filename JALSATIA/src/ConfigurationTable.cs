@@ -4,5 +4,5 @@ using System.Collections;
 /// Adds no members; both constructor arguments go straight to ComponentBase.
 /// </summary>
 internal sealed class ConfigurationTable : ComponentBase {
-    internal ConfigurationTable(ContextInfo p, Hashtable ht) : base(p, ht) {}
+    internal ConfigurationTable(ContextInfo context, Hashtable values) : base(context, values) {}
 }

@@ -618,14 +618,14 @@ namespace JALSATIA
         private void ViewportLayout_BoundingBoxChanged(object sender)
         {
             this.treeView1.Nodes.Clear();
-            foreach (var move in readFiles)
+            foreach (var readFile in readFiles)
             {
                 var node = new TreeNode();
 
-                node.Text = System.IO.Path.GetFileName(move.FileName);
+                node.Text = System.IO.Path.GetFileName(readFile.FileName);
                 node.Checked = true;
                 this.treeView1.Nodes.Add(node);
-                AssemblyBrowser.PopulateTree(this.treeView1, move.Entities, viewportLayout.Blocks, node);
+                AssemblyBrowser.PopulateTree(this.treeView1, readFile.Entities, viewportLayout.Blocks, node);
                 foreach (Grid gr in this.viewportLayout.Grids)
                 {
                     gr.AutoSize = true;
@@ -1029,7 +1029,7 @@ namespace JALSATIA
         /// Clears every button in the display-mode list, so that exactly one is marked once the
         /// caller checks its own button.
         /// </summary>
-        private void UncheckedDisplayModeButtons()
+        private void UncheckDisplayModeButtons()
         {
             foreach (RibbonItem item in this.ribbonButtonListDisplayMode.Buttons)
             {
@@ -1041,7 +1041,7 @@ namespace JALSATIA
         {
             this.viewportLayout.DisplayMode = displayType.Wireframe;
             this.viewportLayout.Invalidate();
-            UncheckedDisplayModeButtons();
+            UncheckDisplayModeButtons();
             this.ribbonButtonWireframe.Checked = true;
         }
 
@@ -1049,7 +1049,7 @@ namespace JALSATIA
         {
             this.viewportLayout.DisplayMode = displayType.HiddenLines;
             this.viewportLayout.Invalidate();
-            UncheckedDisplayModeButtons();
+            UncheckDisplayModeButtons();
             this.ribbonButtonHiddenLine.Checked = true;
         }
 
@@ -1057,7 +1057,7 @@ namespace JALSATIA
         {
             this.viewportLayout.DisplayMode = displayType.Flat;
             this.viewportLayout.Invalidate();
-            UncheckedDisplayModeButtons();
+            UncheckDisplayModeButtons();
             this.ribbonButtonFlat.Checked = true;
         }
 
@@ -1065,7 +1065,7 @@ namespace JALSATIA
         {
             this.viewportLayout.DisplayMode = displayType.Shaded;
             this.viewportLayout.Invalidate();
-            UncheckedDisplayModeButtons();
+            UncheckDisplayModeButtons();
             this.ribbonButtonShade.Checked = true;
         }
 
@@ -1073,7 +1073,7 @@ namespace JALSATIA
         {
             this.viewportLayout.DisplayMode = displayType.Rendered;
             this.viewportLayout.Invalidate();
-            UncheckedDisplayModeButtons();
+            UncheckDisplayModeButtons();
             this.ribbonButtonRender.Checked = true;
         }
 

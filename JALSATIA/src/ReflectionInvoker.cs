@@ -28,7 +28,7 @@ internal sealed class ReflectionInvoker
     /// Sets a control's Text from the string named "{control name}.Text" and, when asked, does
     /// the same for its children.
     /// </summary>
-    internal void InjectCode(object target, bool currentCulture, bool localizeChildren, object[] args)
+    internal void Localize(object target, bool currentCulture, bool localizeChildren, object[] args)
     {
         var control = target as Control;
         if (control is null)
@@ -44,7 +44,7 @@ internal sealed class ReflectionInvoker
         {
             foreach (Control child in control.Controls)
             {
-                this.InjectCode(child, currentCulture, true, args);
+                this.Localize(child, currentCulture, true, args);
             }
         }
     }

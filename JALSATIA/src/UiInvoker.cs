@@ -22,7 +22,7 @@ internal sealed class UiInvoker
 
     public static void Invoke(object sender, bool localizeChildren, object[] args)
     {
-        resManager.InjectCode(sender, true, localizeChildren, args);
+        resManager.Localize(sender, true, localizeChildren, args);
     }
 
     /// <summary>
@@ -31,6 +31,6 @@ internal sealed class UiInvoker
     /// </summary>
     public static void Invoke(System.Windows.Forms.Control sender, bool localizeChildren, object[] args)
     {
-        resManager.InjectCode(sender, true, localizeChildren, args);
+        resManager.Localize(sender, true, localizeChildren, args);
     }
 }

@@ -11,11 +11,11 @@ namespace UICommon
         public static System.Windows.Forms.RibbonButton AddRibbonButton(System.Windows.Forms.Ribbon ribbon, string tabName, string panelName, string buttonName, System.Drawing.Bitmap largeImage = null, System.Drawing.Bitmap smallImage = null)
         {
             System.Windows.Forms.RibbonTab tab = null;
-            foreach (System.Windows.Forms.RibbonTab tabar in ribbon.Tabs)
+            foreach (System.Windows.Forms.RibbonTab existingTab in ribbon.Tabs)
             {
-                if (tabar.Text == tabName)
+                if (existingTab.Text == tabName)
                 {
-                    tab = tabar;
+                    tab = existingTab;
                     break;
                 }
             }
@@ -31,11 +31,11 @@ namespace UICommon
 
 
             System.Windows.Forms.RibbonPanel panel = null;
-            foreach (System.Windows.Forms.RibbonPanel panelar in tab.Panels)
+            foreach (System.Windows.Forms.RibbonPanel existingPanel in tab.Panels)
             {
-                if (panelar.Text == panelName)
+                if (existingPanel.Text == panelName)
                 {
-                    panel = panelar;
+                    panel = existingPanel;
                     break;
                 }
             }
