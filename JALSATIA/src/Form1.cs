@@ -264,14 +264,13 @@ namespace JALSATIA
             new BackgroundSettings(backgroundStyleType.LinearGradient,
                                                    Color.WhiteSmoke,
                                                    Color.White,
-                                                   Color.FromArgb(((int)(((byte)(237)))),
-                                                   ((int)(((byte)(237)))), ((int)(((byte)(237))))),
+                                                   Color.FromArgb(237, 237, 237),
                                                    0.75);
             #endregion
 
             #region Setting Camera
-            // The camera below is created in perspective, but line 386 switches it to orthographic
-            // before the viewport is added, so the view starts orthographic.
+            // The camera below is created in perspective, but the viewport's setup further down
+            // makes it orthographic before the viewport is added, so the view starts orthographic.
             BREntity.Define.CreateAxonometricCamera();
             Camera camera1 =
             new Camera(new Point3D(0, 0, 0), 617.10100716628347,
@@ -330,10 +329,10 @@ namespace JALSATIA
             // ViewportLayout_BoundingBoxChanged later turns on AutoSize, so after a file loads the
             // grid follows the model's extents.
             Grid grid1 = new Grid(new Point2D(-50, -50), new Point2D(100, 100), 10, new Plane(new Point3D(0, 0, 0), new Vector3D(0, 0, 1)),
-            Color.FromArgb(((int)(((byte)(127)))), ((int)(((byte)(128)))), ((int)(((byte)(128)))), ((int)(((byte)(128))))),
-            Color.FromArgb(((int)(((byte)(127)))), ((int)(((byte)(32)))), ((int)(((byte)(32)))), ((int)(((byte)(32))))),
-            Color.FromArgb(((int)(((byte)(127)))), ((int)(((byte)(32)))), ((int)(((byte)(32)))), ((int)(((byte)(32))))),
-            true, true, false, true, 10, 100, 10, Color.FromArgb(((int)(((byte)(127)))), ((int)(((byte)(90)))), ((int)(((byte)(90)))), ((int)(((byte)(90))))), Color.Empty, false);
+            Color.FromArgb(127, 128, 128, 128),
+            Color.FromArgb(127, 32, 32, 32),
+            Color.FromArgb(127, 32, 32, 32),
+            true, true, false, true, 10, 100, 10, Color.FromArgb(127, 90, 90, 90), Color.Empty, false);
             #endregion
 
             #region Setting Navigation Sesttings !!!!!!!!
@@ -372,8 +371,8 @@ namespace JALSATIA
 
             CoordinateSystemIcon coordinateSystemIcon1 =
             new CoordinateSystemIcon(Color.Black,
-                                     Color.FromArgb(((int)(((byte)(80)))), ((int)(((byte)(80)))), ((int)(((byte)(80))))),
-                                     Color.FromArgb(((int)(((byte)(80)))), ((int)(((byte)(80)))), ((int)(((byte)(80))))),
+                                     Color.FromArgb(80, 80, 80),
+                                     Color.FromArgb(80, 80, 80),
                                      Color.OrangeRed,
                                      "Origin", "X", "Y", "Z", true,
                                      coordinateSystemPositionType.BottomLeft);
@@ -382,23 +381,23 @@ namespace JALSATIA
             new Legend(0, 100, "Title", "Subtitle", new Point(24, 24),
                        new Size(10, 30), true, false, false, "{0:0.##}",
                        Color.Transparent, Color.Black, Color.Black,
-                       new Color[]{Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(255))))),
-                                   Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(63)))), ((int)(((byte)(255))))),
-                                   Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(127)))), ((int)(((byte)(255))))),
-                                   Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(191)))), ((int)(((byte)(255))))),
-                                   Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(255)))), ((int)(((byte)(255))))),
-                                   Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(255)))), ((int)(((byte)(191))))),
-                                   Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(255)))), ((int)(((byte)(127))))),
-                                   Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(255)))), ((int)(((byte)(63))))),
-                                   Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(255)))), ((int)(((byte)(0))))),
-                                   Color.FromArgb(((int)(((byte)(63)))), ((int)(((byte)(255)))), ((int)(((byte)(0))))),
-                                   Color.FromArgb(((int)(((byte)(127)))), ((int)(((byte)(255)))), ((int)(((byte)(0))))),
-                                   Color.FromArgb(((int)(((byte)(191)))), ((int)(((byte)(255)))), ((int)(((byte)(0))))),
-                                   Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(0))))),
-                                   Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(191)))), ((int)(((byte)(0))))),
-                                   Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(127)))), ((int)(((byte)(0))))),
-                                   Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(63)))), ((int)(((byte)(0))))),
-                                   Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))))}, false);
+                       new Color[]{Color.FromArgb(0, 0, 255),
+                                   Color.FromArgb(0, 63, 255),
+                                   Color.FromArgb(0, 127, 255),
+                                   Color.FromArgb(0, 191, 255),
+                                   Color.FromArgb(0, 255, 255),
+                                   Color.FromArgb(0, 255, 191),
+                                   Color.FromArgb(0, 255, 127),
+                                   Color.FromArgb(0, 255, 63),
+                                   Color.FromArgb(0, 255, 0),
+                                   Color.FromArgb(63, 255, 0),
+                                   Color.FromArgb(127, 255, 0),
+                                   Color.FromArgb(191, 255, 0),
+                                   Color.FromArgb(255, 255, 0),
+                                   Color.FromArgb(255, 191, 0),
+                                   Color.FromArgb(255, 127, 0),
+                                   Color.FromArgb(255, 63, 0),
+                                   Color.FromArgb(255, 0, 0)}, false);
 
             OriginSymbol originSymbol1 =
             new OriginSymbol(10, originSymbolStyleType.Ball, Color.Black,

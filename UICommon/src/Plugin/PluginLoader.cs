@@ -40,10 +40,8 @@ namespace UICommon.Plugin
                 }
             }
 
-            string[] arrayDllFilePaths = dllFilePaths.ToArray();
-
-            ICollection<Assembly> assemblies = new List<Assembly>(arrayDllFilePaths.Length);
-            foreach (string dllFilePath in arrayDllFilePaths)
+            ICollection<Assembly> assemblies = new List<Assembly>(dllFilePaths.Count);
+            foreach (string dllFilePath in dllFilePaths)
             {
                 // Files that are not loadable assemblies are skipped silently.
                 try
