@@ -335,7 +335,7 @@ namespace JALSATIA
             true, true, false, true, 10, 100, 10, Color.FromArgb(127, 90, 90, 90), Color.Empty, false);
             #endregion
 
-            #region Setting Navigation Sesttings !!!!!!!!
+            #region Setting Navigation Settings
             // Section 2.1.1
             // Setting up the middle button to be used to rotate around constrained axis Z
             RotateSettings rotate =
