@@ -178,7 +178,6 @@ namespace JALSATIA
         #endregion
 
         #region ViewportLayout
-        // Section 3.2
         private void InitLayer()
         {
             // Layer 0 is recoloured only when it exists. After ribbonButtonNew_Click clears
@@ -246,7 +245,6 @@ namespace JALSATIA
         /// </summary>
         private void InitViewportLayout()
         {
-            // Section 1.5.13 ProgressBar
             // Adding a custom 'Cancel' progress bar button
             CancelToolBarButton cancelButton =
                 new CancelToolBarButton("Cancel", ToolBarButton.styleType.ToggleButton,
@@ -258,7 +256,6 @@ namespace JALSATIA
                             0, "Idle", Color.Red, Color.Transparent,
                             Color.Green, 1, true, cancelButton);
 
-            // Section 3.3
             #region Setting BackgroundSettings
             BackgroundSettings backgroundsettings1 =
             new BackgroundSettings(backgroundStyleType.LinearGradient,
@@ -283,7 +280,6 @@ namespace JALSATIA
             #endregion
 
             #region Setting Tool Buttons
-            // Section 1.5.1-1.5.10 ToolBar & ToolBarButton
             // Adding the navigation ToolBar
             ToolBarButton homeButton =
                 new HomeToolBarButton("Home", ToolBarButton.styleType.PushButton,
@@ -336,7 +332,6 @@ namespace JALSATIA
             #endregion
 
             #region Setting Navigation Settings
-            // Section 2.1.1
             // Setting up the middle button to be used to rotate around constrained axis Z
             RotateSettings rotate =
             new RotateSettings(new MouseButton(mouseButtonsZPR.Middle), 10, true, 1,
@@ -363,7 +358,6 @@ namespace JALSATIA
                 new Point3D(1000, 1000, 1000), 8, 50, 50);
             #endregion
 
-            // Section various
             #region Setting Saved View Manager
 
             Viewport.SavedViewsManager savedViewsManager =
@@ -404,7 +398,7 @@ namespace JALSATIA
                              Color.Red, Color.Green, Color.Blue, "Origin", "X",
                              "Y", "Z", true, false);
 
-            // Create a ViewCube (with rounded corners (section 1.5.36)) which is an overlay icon (section 1.5.38) representing a cube and serving as a visual reference indicating current camera orientation.
+            // Create a ViewCube (with rounded corners) which is an overlay icon representing a cube and serving as a visual reference indicating current camera orientation.
             // Clicking on each side, edge, or corner, you can set eight axonometric views.
             ViewCubeIcon viewCubeIcon1 =
             new ViewCubeIcon(coordinateSystemPositionType.TopRight, true, Color.OrangeRed, true, "FRONT",
